@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Xml.XPath;
@@ -11,11 +12,38 @@ using System.Collections.Concurrent;
 using Microsoft.Identity.Client;
 using System.Runtime.CompilerServices;
 using ICSharpCode.SharpZipLib.Tar;
+using OLMConverterWizard.Properties;
 
 namespace OLMConverterWizard
 {
     public partial class MainWindow : Form
     {
+        private IEWSClient Client;
+        private IPublicClientApplication cc06b1f680dcba510e76ee6a384d0226f;
+        private OAuthNetworkCredential c30f08873345432c8f4be2fbb816c499b;
+        private string cf0a49dc22611a8ddf6783b837a12d08c;
+        private ExchangeMailboxInfo c69e53296373ae4f7fe572420fb0b9211;
+
+        private void connectButton_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                cf0a49dc22611a8ddf6783b837a12d08c = Settings.Default.EwsUrl;
+                cc06b1f680dcba510e76ee6a384d0226f = PublicClientApplicationBuilder.Create(Settings.Default.ClientId)
+                    .WithAuthority(Settings.Default.Authority)
+                    .WithInstanceDiscovery(false)
+                    .Build();
+                cc06b1f680dcba510e76ee6a384d0226f.AcquireTokenByUsernamePassword(new[] { "https://outlook.office.com/EWS.AccessAsUser.All" }, ce6e6c994328389bcd08aaa54d04f072b.Text, c2945b2804c116e74151cadae02f6697f.Text)
+                    .ExecuteAsync().GetAwaiter().GetResult();
+                Reconnect();
+                statusLabel.Text = c69e53296373ae4f7fe572420fb0b9211.MailboxUri;
+            }
+            catch (Exception ex)
+            {
+                statusLabel.Text = ex.Message;
+            }
+        }
+
         private void Reconnect()
         {
             try

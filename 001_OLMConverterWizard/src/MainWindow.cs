@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using Aspose.Email.Outlook;
 using Microsoft.Identity.Client;
@@ -9,6 +10,24 @@ namespace OLMConverterWizard
 {	
 	public partial class MainWindow : Form
 	{
+		public MainWindow()
+		{
+			InitializeComponent();
+		}
+
+		private void convertButton_Click(object sender, EventArgs e)
+		{
+			using (OpenFileDialog openDialog = new OpenFileDialog { Filter = "HTML files (*.htm;*.html)|*.htm;*.html|All files (*.*)|*.*" })
+			using (SaveFileDialog saveDialog = new SaveFileDialog { Filter = openDialog.Filter })
+			{
+				if (openDialog.ShowDialog(this) != DialogResult.OK || saveDialog.ShowDialog(this) != DialogResult.OK)
+					return;
+				string content = File.ReadAllText(openDialog.FileName);
+				SanitizeHtmlContent(ref content);
+				File.WriteAllText(saveDialog.FileName, content);
+			}
+		}
+
 /// <summary>
 /// Rewrites content in place through a fixed series of text substitutions, chosen by which markers
 /// the content holds. Every exception is swallowed. A failure partway through leaves content
