@@ -171,7 +171,7 @@ private void SanitizeHtmlContent(ref string content)
                 content = content.Replace(StringTable.Get(4101), StringTable.Get(17403));
             }
         }
-        else if (content.IndexOf(StringTable.Get(26946), 0) > 0)
+        else if (content.IndexOf(StringTable.Get(26946), 0) >= 0)
         {
             // Many replacement values in this branch are the same strings the first branch writes.
             // Bodies taken down either branch end up with the same output forms. Changing one of

@@ -155,11 +155,10 @@ namespace OLMConverterWizard
 				}
 				else
 				{
-					// This gate differs from the one in the first branch: it uses <= 0, so the
-					// sequence must occur after the first character. Text that is empty, or that
-					// has this sequence only at index 0, is left unchanged. The comparison is
-					// ordinal and case-sensitive.
-					skip = content.IndexOf(EncodedStrings.Get(26946), 0) <= 0;
+					// Like the gate in the first branch, the sequence may occur anywhere, index 0
+					// included. Text without it is left unchanged. The comparison is ordinal and
+					// case-sensitive.
+					skip = content.IndexOf(EncodedStrings.Get(26946), 0) < 0;
 					if (!skip)
 					{
 						// As in the first branch, these steps run in a fixed order, and each one

@@ -32,10 +32,10 @@ namespace OLMConverterWizard.Tests
 		}
 
 		[Fact]
-		public void UnmarkedBodyGetsTheSecondBranchOnlyWithItsGatePastTheStart()
+		public void UnmarkedBodyGetsTheSecondBranchWithItsGateAnywhere()
 		{
 			Assert.Equal("<p>{26946}{26166}</p>", Clean("SanitizeHtmlContent", "<p>{26946}{26960}{27433}</p>"));
-			Assert.Equal("{26946}{26960}{27433}", Clean("SanitizeHtmlContent", "{26946}{26960}{27433}"));
+			Assert.Equal("{26946}{26166}", Clean("SanitizeHtmlContent", "{26946}{26960}{27433}"));
 			Assert.Null(Clean("SanitizeHtmlContent", null));
 		}
 
