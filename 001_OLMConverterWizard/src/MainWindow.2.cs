@@ -89,7 +89,8 @@ namespace OLMConverterWizard
             }
             catch
             {
-                // Handle reconnection failure gracefully
+                // The caller reports the reconnection failure
+                throw;
             }
         }
     }
