@@ -15,27 +15,27 @@ namespace OLMConverterWizard
 
 		private void InitializeComponent()
 		{
-			this.ce6e6c994328389bcd08aaa54d04f072b = new System.Windows.Forms.TextBox();
-			this.c2945b2804c116e74151cadae02f6697f = new System.Windows.Forms.TextBox();
+			this.emailAddressTextBox = new System.Windows.Forms.TextBox();
+			this.passwordTextBox = new System.Windows.Forms.TextBox();
 			this.connectButton = new System.Windows.Forms.Button();
 			this.statusLabel = new System.Windows.Forms.Label();
 			this.convertButton = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// 
-			// ce6e6c994328389bcd08aaa54d04f072b
+			// emailAddressTextBox
 			// 
-			this.ce6e6c994328389bcd08aaa54d04f072b.Location = new System.Drawing.Point(12, 12);
-			this.ce6e6c994328389bcd08aaa54d04f072b.Name = "ce6e6c994328389bcd08aaa54d04f072b";
-			this.ce6e6c994328389bcd08aaa54d04f072b.Size = new System.Drawing.Size(260, 20);
-			this.ce6e6c994328389bcd08aaa54d04f072b.TabIndex = 0;
+			this.emailAddressTextBox.Location = new System.Drawing.Point(12, 12);
+			this.emailAddressTextBox.Name = "emailAddressTextBox";
+			this.emailAddressTextBox.Size = new System.Drawing.Size(260, 20);
+			this.emailAddressTextBox.TabIndex = 0;
 			// 
-			// c2945b2804c116e74151cadae02f6697f
+			// passwordTextBox
 			// 
-			this.c2945b2804c116e74151cadae02f6697f.Location = new System.Drawing.Point(12, 38);
-			this.c2945b2804c116e74151cadae02f6697f.Name = "c2945b2804c116e74151cadae02f6697f";
-			this.c2945b2804c116e74151cadae02f6697f.Size = new System.Drawing.Size(260, 20);
-			this.c2945b2804c116e74151cadae02f6697f.TabIndex = 1;
-			this.c2945b2804c116e74151cadae02f6697f.UseSystemPasswordChar = true;
+			this.passwordTextBox.Location = new System.Drawing.Point(12, 38);
+			this.passwordTextBox.Name = "passwordTextBox";
+			this.passwordTextBox.Size = new System.Drawing.Size(260, 20);
+			this.passwordTextBox.TabIndex = 1;
+			this.passwordTextBox.UseSystemPasswordChar = true;
 			// 
 			// connectButton
 			// 
@@ -66,8 +66,8 @@ namespace OLMConverterWizard
 			// MainWindow
 			// 
 			this.ClientSize = new System.Drawing.Size(384, 171);
-			this.Controls.Add(this.ce6e6c994328389bcd08aaa54d04f072b);
-			this.Controls.Add(this.c2945b2804c116e74151cadae02f6697f);
+			this.Controls.Add(this.emailAddressTextBox);
+			this.Controls.Add(this.passwordTextBox);
 			this.Controls.Add(this.connectButton);
 			this.Controls.Add(this.statusLabel);
 			this.Controls.Add(this.convertButton);
@@ -77,8 +77,8 @@ namespace OLMConverterWizard
 			this.PerformLayout();
 		}
 
-		private System.Windows.Forms.TextBox ce6e6c994328389bcd08aaa54d04f072b;
-		private System.Windows.Forms.TextBox c2945b2804c116e74151cadae02f6697f;
+		private System.Windows.Forms.TextBox emailAddressTextBox;
+		private System.Windows.Forms.TextBox passwordTextBox;
 		private System.Windows.Forms.Button connectButton;
 		private System.Windows.Forms.Label statusLabel;
 		private System.Windows.Forms.Button convertButton;

@@ -55,15 +55,15 @@ namespace OLMConverterWizard.Tests
 			Settings.Default["Authority"] = "https://localhost:8443/organizations/";
 			Settings.Default["ClientId"] = "0b0f6c8e-2a7e-4c3f-9a55-4f1d2b8e7c61";
 			window.Show();
-			window.Controls["ce6e6c994328389bcd08aaa54d04f072b"].Text = address;
-			window.Controls["c2945b2804c116e74151cadae02f6697f"].Text = password;
+			window.Controls["emailAddressTextBox"].Text = address;
+			window.Controls["passwordTextBox"].Text = password;
 			((Button)window.Controls["connectButton"]).PerformClick();
 			return window.Controls["statusLabel"].Text;
 		}
 
 		private static string AccessToken(MainWindow window)
 		{
-			return ((OAuthNetworkCredential)typeof(MainWindow).GetField("c30f08873345432c8f4be2fbb816c499b", Private).GetValue(window)).AccessToken;
+			return ((OAuthNetworkCredential)typeof(MainWindow).GetField("credential", Private).GetValue(window)).AccessToken;
 		}
 
 		[Fact]
