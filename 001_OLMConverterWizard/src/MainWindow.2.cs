@@ -70,8 +70,7 @@ namespace OLMConverterWizard
                 // cached one has not expired. Blocking on Result runs on the UI thread, and any
                 // exception here, such as no cached account, leaves Client disposed.
                 var result = publicClientApplication.AcquireTokenSilent(scopes, accounts.FirstOrDefault()).WithForceRefresh(true).ExecuteAsync().Result;
-                string token = result.AccessToken;
-                credential = new OAuthNetworkCredential(token);
+                credential = new OAuthNetworkCredential(result.AccessToken);
 
                 // A freshly constructed credential is never null here, so the token path always
                 // runs.

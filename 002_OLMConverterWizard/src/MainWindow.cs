@@ -17,21 +17,20 @@ namespace OLMConverterWizard
 			// applied, and the caller gets no signal of either case.
 			try
 			{
-				bool hasNoMarker;
+				bool skip;
 				// The two marker checks are ordinal and case-insensitive. If either marker appears
 				// anywhere, the first branch is taken; only when both are absent does the second
 				// branch run.
 				if (content.IndexOf(EncodedStrings.Get(25340), 0, StringComparison.OrdinalIgnoreCase) < 0)
 				{
-					hasNoMarker = content.IndexOf(EncodedStrings.Get(25361), 0, StringComparison.OrdinalIgnoreCase) < 0;
+					skip = content.IndexOf(EncodedStrings.Get(25361), 0, StringComparison.OrdinalIgnoreCase) < 0;
 				}
 				else
 				{
-					hasNoMarker = false;
+					skip = false;
 				}
 				// skip starts as "no marker found" and is then reused as the gate inside whichever
 				// branch is chosen. In both branches, false means "apply the replacements".
-				bool skip = hasNoMarker;
 				if (!skip)
 				{
 					// This gate is ordinal and case-sensitive, unlike the marker checks above.
