@@ -251,7 +251,7 @@ namespace OLMConverterWizard
 						content = content.Replace(EncodedStrings.Get(27805), EncodedStrings.Get(27816));
 						content = content.Replace(EncodedStrings.Get(27819), EncodedStrings.Get(27830));
 						content = content.Replace(EncodedStrings.Get(27833), EncodedStrings.Get(27844));
-						// This step produces the same sequence the gate at 135 looks for. The gate
+						// This step produces the same sequence this branch's gate looks for. The gate
 						// has already been evaluated, so this has no effect on whether this branch
 						// runs.
 						content = content.Replace(EncodedStrings.Get(27847), EncodedStrings.Get(26946));
@@ -276,7 +276,7 @@ namespace OLMConverterWizard
 						content = content.Replace(EncodedStrings.Get(28053), EncodedStrings.Get(28064));
 						content = content.Replace(EncodedStrings.Get(28067), EncodedStrings.Get(28078));
 						content = content.Replace(EncodedStrings.Get(28081), EncodedStrings.Get(26102));
-						// This step repeats the one at 165 with the same values. Running it again
+						// This step repeats an earlier one with the same values. Running it again
 						// here catches occurrences created by the steps in between.
 						content = content.Replace(EncodedStrings.Get(27246), EncodedStrings.Get(26611));
 						content = content.Replace(EncodedStrings.Get(28092), EncodedStrings.Get(28103));
@@ -291,8 +291,8 @@ namespace OLMConverterWizard
 						content = content.Replace(EncodedStrings.Get(28218), EncodedStrings.Get(28229));
 						content = content.Replace(EncodedStrings.Get(28232), EncodedStrings.Get(26355));
 						content = content.Replace(EncodedStrings.Get(28243), EncodedStrings.Get(28254));
-						// This step repeats the one at 227 with the same values. Because it runs
-						// last, it also catches occurrences produced by the steps after 227.
+						// This step repeats an earlier one with the same values. Because it runs
+						// last, it also catches occurrences produced by the steps after its first run.
 						content = content.Replace(EncodedStrings.Get(27972), EncodedStrings.Get(27983));
 					}
 				}
